@@ -97,7 +97,7 @@ public class newMenuScript : MonoBehaviour {
         // Resets static flags left over from a previous level so gameplay and level-complete state
         // do not carry into the menu.
         JControlledCar.started = false;
-        Levelcomplete.cameFromLevelCompeter = false;
+        newLevelComplete.cameFromLevelCompeter = false;
 
         BribeviaAdsManager.Instance.ShowAd(GameState.MENU);
 
