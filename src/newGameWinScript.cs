@@ -239,16 +239,16 @@ public class newGameWinScript : MonoBehaviour {
 
 	/// <summary>
 	/// Rates the run from the absolute value of JControlledCar.timeseconds, so a negative count is
-	/// rated by its size. Under 150 gives three stars and 5000 points, strictly between 150 and 250
-	/// gives two stars and 3000, and anything else gives one star and 1000. An exact 150 skips the
-	/// first two tests and lands in the last branch: 150 gets one star, while 149.9 gets three.
+	/// rated by its size. Under 150 gives three stars and 5000 points, from 150 up to 250 gives two
+	/// stars and 3000, and anything else gives one star and 1000: 150 gets two stars, while 149.9
+	/// gets three.
 	/// </summary>
 	void showRating () {
 		_totalSecs = (Mathf.Abs (JControlledCar.timeseconds));
 		if (_totalSecs < 150) {
 			draw3Stars = true;
 			levelscore = 5000;
-		} else if (_totalSecs > 150 && _totalSecs < 250) {
+		} else if (_totalSecs >= 150 && _totalSecs < 250) {
 			draw2Stars = true;
 			levelscore = 3000;
 		} else {

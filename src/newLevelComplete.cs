@@ -337,9 +337,9 @@ public class newLevelComplete : MonoBehaviour
     }
 
     /// <summary>
-    /// Exactly 150 seconds matches neither of the first two tests and falls through to one star and
-    /// 1000 points. For example, 149.9 gets three stars, 150.0 gets one and 150.1 gets two. Any
-    /// time from 250 up also gets one star.
+    /// Under 150 seconds gets three stars and 5000 points, 150 up to 250 gets two stars and 3000,
+    /// and any time from 250 up gets one star and 1000. For example, 149.9 gets three stars and
+    /// 150.0 gets two.
     /// </summary>
     private void showRating()
     {
@@ -352,7 +352,7 @@ public class newLevelComplete : MonoBehaviour
             draw3Stars = true;
             levelscore = 5000;
         }
-        else if (_totalSecs > 150 && _totalSecs < 250)
+        else if (_totalSecs >= 150 && _totalSecs < 250)
         {
             draw2Stars = true;
             levelscore = 3000;
