@@ -35,13 +35,16 @@ public class Player
     public void Run(TextReader input)
     {
         string line;
+        int level;
+        float seconds;
         while ((line = input.ReadLine()) != null)
         {
             string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
             if (words[0] == "load" && words.Length == 2) Load(words[1]);
             else if (words[0] == "tap" && words.Length == 2) Tap(words[1]);
-            else if (words[0] == "finish" && words.Length == 3) Finish(int.Parse(words[1]), float.Parse(words[2], CultureInfo.InvariantCulture));
+            else if (words[0] == "finish" && words.Length == 3 && int.TryParse(words[1], out level)
+                && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Finish(level, seconds);
             else if (words[0] == "show" && words.Length == 1) Show();
             else Console.WriteLine("commands: load SCENE | tap NAME | finish LEVEL SECONDS | show");
         }
@@ -66,13 +69,13 @@ public class Player
     public void Tap(string name)
     {
         GameObject target = GameObject.Find(name);
-        if (target == null)
-        {
-            Console.WriteLine("no object " + name);
-        }
-        else if (target.GetComponent<Onbtnclick>() != null || target.GetComponent<Steerbtn>() != null)
+        if (target != null && (target.GetComponent<Onbtnclick>() != null || target.GetComponent<Steerbtn>() != null))
         {
             Frame(() => target.SendMessage("OnMouseDown"), null);
+        }
+        else if (target == null || target.guiTexture == null)
+        {
+            Console.WriteLine("nothing to tap: " + name);
         }
         else
         {
