@@ -100,7 +100,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public GUITexture guiTexture { get { return gameObject.guiTexture; } }
         public override string name { get { return gameObject.name; } }
     }
 
