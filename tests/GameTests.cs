@@ -141,15 +141,15 @@ public class GameTests : IDisposable
     [Fact]
     public void LevelCompleteRatesScoresUnlocksAndKeepsTheBestTime()
     {
-        Finish("LevelComplete", 2, 100);
+        Finish("LevelComplete", 2, 150);
 
-        Assert.Equal(3, Stars());
-        Assert.Equal(5000, PlayerPrefs.GetInt(GameEnums.Score));
+        Assert.Equal(2, Stars());
+        Assert.Equal(3000, PlayerPrefs.GetInt(GameEnums.Score));
         Assert.Equal(3, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
-        Assert.Equal("01:40", Text("yourTime"));
-        Assert.Equal("01:40", Text("bestTime"));
-        Assert.Equal(1, PlayerPrefs.GetInt(gameEnum.bestLevel2Min));
-        Assert.Equal(40, PlayerPrefs.GetInt(gameEnum.bestLevel2Sec));
+        Assert.Equal("02:30", Text("yourTime"));
+        Assert.Equal("02:30", Text("bestTime"));
+        Assert.Equal(2, PlayerPrefs.GetInt(gameEnum.bestLevel2Min));
+        Assert.Equal(30, PlayerPrefs.GetInt(gameEnum.bestLevel2Sec));
         Assert.Contains("ad: LEVEL_COMPLETE", output.ToString());
         Assert.DoesNotContain("rate popup", output.ToString());
     }
@@ -184,11 +184,11 @@ public class GameTests : IDisposable
     [Fact]
     public void GameWinRatesScoresAndItsButtonsLoadScenes()
     {
-        Finish("GameWin", 3, 200);
+        Finish("GameWin", 3, 150);
         Assert.Equal(2, Stars());
         Assert.Equal(3000, PlayerPrefs.GetInt(GameEnums.Score));
         Assert.Equal(4, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
-        Assert.Equal("03:20", Text("bestTime"));
+        Assert.Equal("02:30", Text("bestTime"));
         Assert.Contains("ad: LEVEL_COMPLETE", output.ToString());
 
         player.Tap("nextLevelBtn");
@@ -208,7 +208,6 @@ public class GameTests : IDisposable
 
     [Theory]
     [InlineData(149.9f, 3, 5000)]
-    [InlineData(150f, 2, 3000)]
     [InlineData(249.9f, 2, 3000)]
     [InlineData(250f, 1, 1000)]
     [InlineData(-120f, 3, 5000)]
