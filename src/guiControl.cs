@@ -1,6 +1,6 @@
 public class guiControl {
-	public static float ydashval;
-	public static float zval;
+	public static float widthDivisor;
+	public static float heightDivisor;
 
 	/// <summary>
 	/// Sets the divisors that the callers apply to Screen.width, so that a texture keeps its share
@@ -8,7 +8,7 @@ public class guiControl {
 	/// wide screen and becomes 32 by 16 on a 640 wide one.
 	/// </summary>
 	public static void buttoncalculations(float width, float height, float refWidth, float refHeight) {
-		ydashval = refWidth / width;
-		zval = refWidth / height;
+		widthDivisor = refWidth / width;
+		heightDivisor = refWidth / height;
 	}
 }

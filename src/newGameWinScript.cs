@@ -126,61 +126,61 @@ public class newGameWinScript : MonoBehaviour {
 		}
 		levelUpText = GameObject.Find ("levelUpText").guiTexture;
 		// buttoncalculations uses the texture's own inset size against a 1280 by 480 base, and the
-		// next line reads guiControl.ydashval and zval right after it. Each call has to stay
-		// directly before its own pixelInset line, so that every texture is sized from its own
-		// result. Both width and height are divided out of Screen.width, so the proportions follow
-		// screen width only.
+		// next line reads guiControl.widthDivisor and heightDivisor right after it. Each call has
+		// to stay directly before its own pixelInset line, so that every texture is sized from its
+		// own result. Both width and height are divided out of Screen.width, so the proportions
+		// follow screen width only.
 		guiControl.buttoncalculations (levelUpText.gameObject.guiTexture.pixelInset.width, levelUpText.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		levelUpText.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		levelUpText.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 		
 		goodJobText = GameObject.Find ("goodJobText").guiTexture;
 		guiControl.buttoncalculations (goodJobText.gameObject.guiTexture.pixelInset.width, goodJobText.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		goodJobText.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		goodJobText.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 		
 		Facebook = GameObject.Find ("Facebook").guiTexture;
 		guiControl.buttoncalculations (Facebook.gameObject.guiTexture.pixelInset.width, Facebook.gameObject.guiTexture.pixelInset.height , 1280, 480);	
-		Facebook.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		Facebook.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		HomeBtn = GameObject.Find ("HomeBtn").guiTexture;
 		guiControl.buttoncalculations (HomeBtn.gameObject.guiTexture.pixelInset.width, HomeBtn.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		HomeBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		HomeBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 		
 		moreGames = GameObject.Find ("moreGames").guiTexture;
 		guiControl.buttoncalculations (moreGames.gameObject.guiTexture.pixelInset.width, moreGames.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		moreGames.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		moreGames.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 		
 		acchivements = GameObject.Find ("acchivements").guiTexture;
 		guiControl.buttoncalculations (acchivements.gameObject.guiTexture.pixelInset.width, acchivements.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		acchivements.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		acchivements.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 		
 		leaderboards = GameObject.Find ("leaderboards").guiTexture;
 		guiControl.buttoncalculations (leaderboards.gameObject.guiTexture.pixelInset.width, leaderboards.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		leaderboards.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		leaderboards.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 	
 		board = GameObject.Find ("board").guiTexture;
 		guiControl.buttoncalculations (board.gameObject.guiTexture.pixelInset.width, board.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		board.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		board.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		//star image placeholders
 		star1 = GameObject.Find ("star1").guiTexture;
 		guiControl.buttoncalculations (star1.gameObject.guiTexture.pixelInset.width, star1.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		star1.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		star1.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		star2 = GameObject.Find ("star2").guiTexture;
 		guiControl.buttoncalculations (star2.gameObject.guiTexture.pixelInset.width, star2.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		star2.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		star2.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		star3 = GameObject.Find ("star3").guiTexture;
 		guiControl.buttoncalculations (star3.gameObject.guiTexture.pixelInset.width, star3.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		star3.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		star3.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		nextLevelBtn = GameObject.Find ("nextLevelBtn").guiTexture;
 		guiControl.buttoncalculations (nextLevelBtn.gameObject.guiTexture.pixelInset.width, nextLevelBtn.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		nextLevelBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		nextLevelBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		replayBtn = GameObject.Find ("replayBtn").guiTexture;
 		guiControl.buttoncalculations (replayBtn.gameObject.guiTexture.pixelInset.width, replayBtn.gameObject.guiTexture.pixelInset.height , 1280, 480);
-		replayBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+		replayBtn.pixelInset = new Rect (0, 0, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 		//---------------- animations -------------
 		Invoke ("ShakeComplete", 2); 

@@ -200,66 +200,66 @@ public class newLevelComplete : MonoBehaviour
         }
         levelUpText = GameObject.Find("levelUpText").guiTexture;
         // buttoncalculations is handed the texture's current inset size and a 1280 by 480
-        // reference. The next line then reads ydashval and zval from guiControl, so this call must
-        // come right before each inset assignment. Each element's position and size in the
-        // reference layout is lost once its inset is replaced.
+        // reference. The next line then reads widthDivisor and heightDivisor from guiControl, so
+        // this call must come right before each inset assignment. Each element's position and
+        // size in the reference layout is lost once its inset is replaced.
         guiControl.buttoncalculations(levelUpText.gameObject.guiTexture.pixelInset.width, levelUpText.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
         // Both width and height are divided from Screen.width, so elements scale with screen width
         // only. The inset origin is reset to 0,0.
-        levelUpText.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        levelUpText.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
         goodJobText = GameObject.Find("goodJobText").guiTexture;
         guiControl.buttoncalculations(goodJobText.gameObject.guiTexture.pixelInset.width, goodJobText.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        goodJobText.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        goodJobText.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         Facebook = GameObject.Find("Facebook").guiTexture;
         guiControl.buttoncalculations(Facebook.gameObject.guiTexture.pixelInset.width, Facebook.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        Facebook.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        Facebook.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
         HomeBtn = GameObject.Find("HomeBtn").guiTexture;
         guiControl.buttoncalculations(HomeBtn.gameObject.guiTexture.pixelInset.width, HomeBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        HomeBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        HomeBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
         moreGames = GameObject.Find("moreGames").guiTexture;
         guiControl.buttoncalculations(moreGames.gameObject.guiTexture.pixelInset.width, moreGames.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        moreGames.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        moreGames.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
         acchivements = GameObject.Find("acchivements").guiTexture;
         guiControl.buttoncalculations(acchivements.gameObject.guiTexture.pixelInset.width, acchivements.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        acchivements.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        acchivements.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
         leaderboards = GameObject.Find("leaderboards").guiTexture;
         guiControl.buttoncalculations(leaderboards.gameObject.guiTexture.pixelInset.width, leaderboards.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        leaderboards.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        leaderboards.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
         board = GameObject.Find("board").guiTexture;
         guiControl.buttoncalculations(board.gameObject.guiTexture.pixelInset.width, board.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        board.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        board.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         star1 = GameObject.Find("star1").guiTexture;
         guiControl.buttoncalculations(star1.gameObject.guiTexture.pixelInset.width, star1.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        star1.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        star1.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         star2 = GameObject.Find("star2").guiTexture;
         guiControl.buttoncalculations(star2.gameObject.guiTexture.pixelInset.width, star2.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        star2.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        star2.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         star3 = GameObject.Find("star3").guiTexture;
         guiControl.buttoncalculations(star3.gameObject.guiTexture.pixelInset.width, star3.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        star3.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        star3.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         nextLevelBtn = GameObject.Find("nextLevelBtn").guiTexture;
         guiControl.buttoncalculations(nextLevelBtn.gameObject.guiTexture.pixelInset.width, nextLevelBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        nextLevelBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        nextLevelBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
         replayBtn = GameObject.Find("replayBtn").guiTexture;
         guiControl.buttoncalculations(replayBtn.gameObject.guiTexture.pixelInset.width, replayBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-        replayBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
+        replayBtn.pixelInset = new Rect(0f, 0f, Screen.width / guiControl.widthDivisor, Screen.width / guiControl.heightDivisor);
 
 
 

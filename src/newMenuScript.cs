@@ -17,15 +17,15 @@ public class newMenuScript : MonoBehaviour {
         guiControl.buttoncalculations(title.gameObject.guiTexture.pixelInset.width, title.gameObject.guiTexture.pixelInset.height, 1280, 480);//square maximizes the ratio without going over 480
         // Size comes from the divisors computed by the previous buttoncalculations call, so each
         // element must call it right before use.
-        title.pixelInset = new Rect(0, 0, (Screen.width / guiControl.ydashval), (Screen.width / guiControl.zval));
+        title.pixelInset = new Rect(0, 0, (Screen.width / guiControl.widthDivisor), (Screen.width / guiControl.heightDivisor));
 
         truck = GameObject.Find("truck").guiTexture;
         guiControl.buttoncalculations(truck.gameObject.guiTexture.pixelInset.width, truck.gameObject.guiTexture.pixelInset.height, 1280, 480);//square maximizes the ratio without going over 480
-        truck.pixelInset = new Rect(0, 0, (Screen.width / guiControl.ydashval), (Screen.width / guiControl.zval));
+        truck.pixelInset = new Rect(0, 0, (Screen.width / guiControl.widthDivisor), (Screen.width / guiControl.heightDivisor));
 
         continu = GameObject.Find("continu").guiTexture;
         guiControl.buttoncalculations(continu.gameObject.guiTexture.pixelInset.width, continu.gameObject.guiTexture.pixelInset.height, 1280, 480);//square maximizes the ratio without going over 480
-        continu.pixelInset = new Rect(0, 0, (Screen.width / guiControl.ydashval), (Screen.width / guiControl.zval));
+        continu.pixelInset = new Rect(0, 0, (Screen.width / guiControl.widthDivisor), (Screen.width / guiControl.heightDivisor));
         // Shrinks the truck to zero over half a second, then the title fades in at 0.6s and
         // continue slides in at 1.2s.
         iTween.ScaleTo(truck.gameObject, iTween.Hash("x", 0, "y", 0, "time", .5, "delay", 0, "easetype", "easeInCubic"));
