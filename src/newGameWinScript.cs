@@ -262,7 +262,7 @@ public class newGameWinScript : MonoBehaviour {
 		// Taps are ignored while the more-games view is open, so buttons underneath it do not
 		// fire.
 		if (Input.GetMouseButtonDown (0) && BribeviaAdsManager.Instance.IsMoreGamesShowing == false ) {
-			MovementControl ((Vector2)Input.mousePosition);
+			HandleTap ((Vector2)Input.mousePosition);
 		}
 	}
 	
@@ -271,7 +271,7 @@ public class newGameWinScript : MonoBehaviour {
 	/// rects runs every matching action. The position is in screen pixels, as given by
 	/// Input.mousePosition.
 	/// </summary>
-	void MovementControl (Vector2 position) {
+	void HandleTap (Vector2 position) {
 		if (Facebook.GetScreenRect().Contains(position)) 
 		{
 			print("this is Facebook button");

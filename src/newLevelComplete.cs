@@ -373,7 +373,7 @@ public class newLevelComplete : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             if (!BribeviaAdsManager.Instance.IsMoreGamesShowing)
-                MovementControl(Input.mousePosition);
+                HandleTap(Input.mousePosition);
         }
     }
 
@@ -381,7 +381,7 @@ public class newLevelComplete : MonoBehaviour
     /// Every button rect is tested on its own rather than in an else chain. Where rects overlap,
     /// one press can trigger several actions.
     /// </summary>
-    private void MovementControl(Vector2 position)
+    private void HandleTap(Vector2 position)
     {
         if (Facebook.GetScreenRect().Contains(position))
         {

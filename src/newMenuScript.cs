@@ -109,12 +109,12 @@ public class newMenuScript : MonoBehaviour {
         // cannot also trigger continue.
         if (Input.GetMouseButtonDown(0) && !BribeviaAdsManager.Instance.IsMoreGamesShowing)
         {
-            MovementControl(Input.mousePosition);
+            HandleTap(Input.mousePosition);
 
         }
 	}
 
-    void MovementControl(Vector2 position)
+    void HandleTap(Vector2 position)
     {
         if(continu.GetScreenRect().Contains(position))
                 {
