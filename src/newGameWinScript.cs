@@ -244,7 +244,7 @@ public class newGameWinScript : MonoBehaviour {
 	/// gets three.
 	/// </summary>
 	void showRating () {
-		_totalSecs = (Mathf.Abs (JControlledCar.timeseconds));
+		_totalSecs = Mathf.Abs (JControlledCar.timeseconds);
 		if (_totalSecs < 150) {
 			draw3Stars = true;
 			levelscore = 5000;
@@ -262,7 +262,7 @@ public class newGameWinScript : MonoBehaviour {
 		// Taps are ignored while the more-games view is open, so buttons underneath it do not
 		// fire.
 		if (Input.GetMouseButtonDown (0) && BribeviaAdsManager.Instance.IsMoreGamesShowing == false ) {
-			HandleTap ((Vector2)Input.mousePosition);
+			HandleTap (Input.mousePosition);
 		}
 	}
 	
