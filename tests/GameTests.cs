@@ -48,7 +48,6 @@ public class GameTests : IDisposable
         player.Load(screen);
     }
 
-    // Job 1
     [Fact]
     public void NewMenuSetsDefaultsSizesTheGuiAndContinuesToSteerSelection()
     {
@@ -74,7 +73,6 @@ public class GameTests : IDisposable
         Assert.Equal("SteerSelection", Scene);
     }
 
-    // Job 2
     [Fact]
     public void MenuButtonsLoadTheirScenes()
     {
@@ -89,7 +87,6 @@ public class GameTests : IDisposable
         Assert.True(BribeviaAdsManager.Instance.IsMoreGamesShowing);
     }
 
-    // Job 3
     [Fact]
     public void SteeringSideSavesAndShowsTheOtherOption()
     {
@@ -115,7 +112,6 @@ public class GameTests : IDisposable
         Assert.Equal("Menu", Scene);
     }
 
-    // Job 4
     [Fact]
     public void SteeringWheelIsSelectedHighlightedAndTurned()
     {
@@ -137,7 +133,6 @@ public class GameTests : IDisposable
         Assert.Equal("TruckSelection", Scene);
     }
 
-    // Job 5
     [Fact]
     public void LevelCompleteRatesScoresUnlocksAndKeepsTheBestTime()
     {
@@ -154,7 +149,6 @@ public class GameTests : IDisposable
         Assert.DoesNotContain("rate popup", output.ToString());
     }
 
-    // Job 6
     [Fact]
     public void LevelCompleteButtonsLoadTheNextLevelReplayOrGoHome()
     {
@@ -180,7 +174,6 @@ public class GameTests : IDisposable
         Assert.True(BribeviaAdsManager.Instance.IsMoreGamesShowing);
     }
 
-    // Job 7
     [Fact]
     public void GameWinRatesScoresAndItsButtonsLoadScenes()
     {
